@@ -1,20 +1,6 @@
-using cakeslice;
-using Cinemachine;
-using DG.Tweening;
-using EasyFollow;
-using Pathfinding;
-using Pathfinding.RVO;
-using Pathfinding.Util;
-using RPGCharacterAnims;
-using RPGCharacterAnims.Actions;
-using RPGCharacterAnims.Extensions;
-using RPGCharacterAnims.Lookups;
 using System.IO;
-using System.IO.Ports;
 using System.Xml.Serialization;
-using TMPro;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 /// <summary>
 /// Copies the live game state out of components on the PlayerData and OtherData objects into a

@@ -129,6 +129,9 @@ public partial class TalkStr : MonoBehaviour
         GetTalkString();
         GetSHT();
     }
+    void GetStr()
+    {
+    }
     /// <summary>
     /// Returns the perk text for legendary slot t (1 to 3), picked by SetGameMenu.NowSect on
     /// OtherData (faction 1 to 3). Any other t or faction gives an empty string, so callers showing
