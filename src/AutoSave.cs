@@ -320,7 +320,7 @@ public class AutoSave : MonoBehaviour
         FileInfo file = new FileInfo(Application.persistentDataPath + "AutoSave");
         if (file.Exists)
         {
-            FileStream file2 = new FileStream(Application.persistentDataPath + "Save", FileMode.Open);
+            FileStream file2 = new FileStream(Application.persistentDataPath + "AutoSave", FileMode.Open);
             // XmlSerializer maps XML elements to TestSave's public members by name. Renaming a
             // member in TestSave stops existing files from filling it, and that member keeps
             // whatever value TestSave gives it by default. Malformed XML makes Deserialize throw,

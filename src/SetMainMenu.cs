@@ -167,6 +167,8 @@ public class SetMainMenu : MonoBehaviour
     void GetSaveData(){//check if any save data is saved
         if(!SD.GetComponent<Save1>().isSaved && !SD.GetComponent<Save2>().isSaved && !SD.GetComponent<Save3>().isSaved){//if there is no save data
             GetComponent<Button>().interactable = false;//继续游戏无法按下
+        }else{
+            GetComponent<Button>().interactable = true;
         }
     }
     /// <summary>

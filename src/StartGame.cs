@@ -1485,7 +1485,7 @@ public class StartGame : MonoBehaviour
                 Invoke("LoadInGame3", 1.0f);
             }
             //自动读档
-            if (gameObject.name.Equals("LoadAuto") && SD.GetComponent<Save1>().isSaved == true)
+            if (gameObject.name.Equals("LoadAuto") && SD.GetComponent<AutoSave>().isSaved == true)
             {
                 OD.GetComponent<InStory>().InsBlack();
                 // Runs LoadAuto through LoadInGame4 after the same one-second delay.
