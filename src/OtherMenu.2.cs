@@ -16,7 +16,7 @@ public partial class OtherMenu : MonoBehaviour {
                 if (gameObject.name.Equals("Walk")) {
                     // Walking is blocked while the bag detail panel is open, so the walk cannot
                     // start underneath that panel.
-                    if(GameObject.Find("BagDetail(Clone)") == null) {
+                    if(GameObject.Find("SelectBag(Clone)") == null) {
                         OD.GetComponent<InStory>().Walk();
                     }
                 }
@@ -60,7 +60,7 @@ public partial class OtherMenu : MonoBehaviour {
                 }
 
                 if (gameObject.name.Equals("Bag")) {
-                    if (GameObject.Find("BagDetail(Clone)") == null) {
+                    if (GameObject.Find("SelectBag(Clone)") == null) {
                         Instantiate(UD.GetComponent<UIPrefab>().SelectBag, GameObject.Find("1").transform);
                         // The page count is computed after the bag prefab is created, so that
                         // value is ready when the bag is shown.
@@ -98,7 +98,7 @@ public partial class OtherMenu : MonoBehaviour {
                 if (gameObject.name.Equals("Weapon")) {
                     if (GameObject.Find("WeaponBag(Clone)") == null) {
                         Instantiate(UD.GetComponent<UIPrefab>().WeaponBag, GameObject.Find("1").transform);
-                        PD.GetComponent<BagDetail>().NowPage = 1;
+                        PD.GetComponent<BagDetail>().WeaponNowPage = 1;
                     }
                 }
 
@@ -130,8 +130,8 @@ public partial class OtherMenu : MonoBehaviour {
                 }
 
                 if (gameObject.name.Equals("ExitSGM")) {
-                    if (GameObject.Find("SpecialGear(Clone)") != null) {
-                        Destroy(GameObject.Find("SpecialGear(Clone)"));
+                    if (GameObject.Find("SelectSG(Clone)") != null) {
+                        Destroy(GameObject.Find("SelectSG(Clone)"));
                     }
                 }
 
@@ -142,7 +142,7 @@ public partial class OtherMenu : MonoBehaviour {
                 }
 
                 if (gameObject.name.Equals("Status")) {
-                    if (GameObject.Find("StatusMenu(Clone)") == null) {
+                    if (GameObject.Find("Status(Clone)") == null) {
                         Instantiate(UD.GetComponent<UIPrefab>().Status, GameObject.Find("1").transform);
                     }
                 }
@@ -374,9 +374,9 @@ public partial class OtherMenu : MonoBehaviour {
                 }
 
                 if (gameObject.name.Equals("ExitSta")) {
-                    if (GameObject.Find("StatusMenu(Clone)") != null) {
+                    if (GameObject.Find("Status(Clone)") != null) {
                         OD.GetComponent<SetGameMenu>().NowChose = 0;
-                        Destroy(GameObject.Find("StatusMenu(Clone)"));
+                        Destroy(GameObject.Find("Status(Clone)"));
                     }
                 }
 

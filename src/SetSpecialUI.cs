@@ -52,7 +52,7 @@ public class SetSpecialUI : MonoBehaviour
                 }
                 if (name.Equals("StatusUW"))
                 {
-                    if (GameObject.Find("StatusMenu(Clone)") == null)
+                    if (GameObject.Find("Status(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().Status, GameObject.Find("1").transform);
                     }
@@ -60,7 +60,7 @@ public class SetSpecialUI : MonoBehaviour
                 }
                 if (name.Equals("BagUW"))
                 {
-                    if (GameObject.Find("BagDetail(Clone)") == null)
+                    if (GameObject.Find("SelectBag(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().SelectBag, GameObject.Find("1").transform);
                         PD.GetComponent<BagDetail>().GetMaxPageByButton();
@@ -97,14 +97,14 @@ public class SetSpecialUI : MonoBehaviour
                 }
                 if (name.Equals("StatusPH"))
                 {
-                    if (GameObject.Find("StatusMenu(Clone)") == null)
+                    if (GameObject.Find("Status(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().Status, GameObject.Find("1").transform);
                     }
                 }
                 if (name.Equals("BagPH"))
                 {
-                    if (GameObject.Find("BagDetail(Clone)") == null)
+                    if (GameObject.Find("SelectBag(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().SelectBag, GameObject.Find("1").transform);
                         PD.GetComponent<BagDetail>().GetMaxPageByButton();
@@ -141,14 +141,14 @@ public class SetSpecialUI : MonoBehaviour
                 }
                 if (name.Equals("StatusDA"))
                 {
-                    if (GameObject.Find("StatusMenu(Clone)") == null)
+                    if (GameObject.Find("Status(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().Status, GameObject.Find("1").transform);
                     }
                 }
                 if (name.Equals("BagDA"))
                 {
-                    if (GameObject.Find("BagDetail(Clone)") == null)
+                    if (GameObject.Find("SelectBag(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().SelectBag, GameObject.Find("1").transform);
                         PD.GetComponent<BagDetail>().GetMaxPageByButton();
