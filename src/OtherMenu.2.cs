@@ -118,7 +118,7 @@ public partial class OtherMenu : MonoBehaviour {
                 }
 
                 if (gameObject.name.Equals("TokenBag")) {
-                    if(GameObject.Find("TokenBag(Clone)") == null) {
+                    if(GameObject.Find("MasteryBag(Clone)") == null) {
                         Instantiate(UD.GetComponent<UIPrefab>().MasteryBag, GameObject.Find("1").transform);
                     }
                 }
