@@ -20,11 +20,10 @@ public partial class TalkStr : MonoBehaviour{
     else { IDString = null; }
   }
   public void GetQuestStr() {
-    // Below or at 101 nothing here runs, so MainQuestStr keeps whatever it held before. Only the
-    // 210, 214–215, 308–312 and 313–314 ranges show fixed text. Every other value, including gaps
-    // such as 202 or 204, ends up showing StoryM from OD's TalkStr, either through a branch or
-    // through the final else.
-    if (PD.GetComponent<PlayerData>().Story > 101) {
+    // Only the 210, 214–215, 308–312 and 313–314 ranges show fixed text. Every other value,
+    // including gaps such as 202 or 204, ends up showing StoryM from OD's TalkStr, either through a
+    // branch or through the final else.
+    if (PD.GetComponent<PlayerData>().Story >= 0) {
       if (PD.GetComponent<PlayerData>().Story < 102) { MainQuestStr = "主线任务:\n" + OD.GetComponent<TalkStr>().StoryM; }
       else if (PD.GetComponent<PlayerData>().Story >= 102 && PD.GetComponent<PlayerData>().Story < 201) { MainQuestStr = "主线任务:\n" + OD.GetComponent<TalkStr>().StoryM; }
       else if (PD.GetComponent<PlayerData>().Story >= 201 && PD.GetComponent<PlayerData>().Story < 202) { MainQuestStr = "主线任务:\n" + OD.GetComponent<TalkStr>().StoryM; }

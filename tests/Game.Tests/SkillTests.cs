@@ -73,8 +73,9 @@ public class SkillTests : Play
     [Fact]
     public void TheQuestLogAndTheHelpPagesStopAtTheirEnds()
     {
+        Player.Story = 0;
         Do("Quest");
-        Assert.NotNull(Shown("QuT"));
+        Assert.Equal("主线任务: / 用【搭话】去找书店老头谈谈吧", Shown("QuT"));
         Do("Help", "BattleHelp", "BHMNextTips", "BHMNextTips");
         Assert.Equal(0, Get<TalkStr>("OtherData").NowStr);
         Do("BHMLastTips", "ExitBHM", "NormalHelp", "NHMLastTips", "NHMNextTips");
