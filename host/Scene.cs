@@ -97,7 +97,8 @@ public static class Scene
         foreach (Transform e in screen)
         {
             Button button = e.GetComponent<Button>();
-            string text = e.GetComponent<Text>()?.text ?? "";
+            InputField field = e.GetComponent<InputField>();
+            string text = field != null ? field.text : e.GetComponent<Text>()?.text ?? "";
             if (e.Cast<Transform>().Any() || !show) continue;
             if (button != null || text.Length > 0)
                 lines.Add("  " + e.name + (text.Length > 0 ? ": " + text.Replace("\n", " / ") : "") + (button != null && !button.interactable ? "  (not interactable)" : ""));

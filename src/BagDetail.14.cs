@@ -288,12 +288,12 @@ public partial class BagDetail : MonoBehaviour
                 {
                     if (n == 1)
                     {
-                        // Slots 7, 8 and 9 hold a raw amount that is shown divided by 40. For
-                        // example, a stored 120 shows as 3. All other slots show their stored
-                        // value directly.
+                        // Slots 7, 8 and 9 hold a raw amount that is shown in packs of 40, 60
+                        // and 40, as they are sold. For example, a stored 120 shows as 3. All
+                        // other slots show their stored value directly.
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -304,7 +304,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -315,7 +315,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -326,7 +326,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -337,7 +337,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -348,7 +348,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -359,7 +359,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -370,7 +370,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -381,7 +381,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }
@@ -392,7 +392,7 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (i == 7 || i == 8 || i == 9)
                         {
-                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / 40;
+                            OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1] / (i == 8 ? 60 : 40);
                         }
                         else OD.GetComponent<InStory>().GoodsCount = PD.GetComponent<Bag>().ItemSpace[i - 1];
                     }

@@ -1643,13 +1643,12 @@ public partial class BagDetail : MonoBehaviour
                 if (gameObject.name.Equals("Item1"))
                 {
 
-                    // StorgeType 3 sends item clicks to SaveItem. Here BagSpace is the button
-                    // number alone, 1 to 5, with no page offset, unlike the use branch below.
+                    // StorgeType 3 sends item clicks to SaveItem, with the slot of the page shown.
                     if (PD.GetComponent<BagDetail>().StorgeType == 3)
                     {
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
-                            PD.GetComponent<BagDetail>().BagSpace = 1;
+                            PD.GetComponent<BagDetail>().BagSpace = 1 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
                     }
@@ -1665,7 +1664,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(1);
                             GetSellItemPosition(1);
                             OD.GetComponent<InStory>().SelectSellItem = 1;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1678,7 +1677,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(6);
                             GetSellItemPosition(6);
                             OD.GetComponent<InStory>().SelectSellItem = 6;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1720,7 +1719,7 @@ public partial class BagDetail : MonoBehaviour
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
                             // Deposit uses slot 2 whatever page is shown.
-                            PD.GetComponent<BagDetail>().BagSpace = 2;
+                            PD.GetComponent<BagDetail>().BagSpace = 2 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
                     }
@@ -1734,7 +1733,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(2);
                             GetSellItemPosition(2);
                             OD.GetComponent<InStory>().SelectSellItem = 2;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1746,7 +1745,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(7);
                             GetSellItemPosition(7);
                             OD.GetComponent<InStory>().SelectSellItem = 7;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1783,7 +1782,7 @@ public partial class BagDetail : MonoBehaviour
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
                             // Deposit uses slot 3 whatever page is shown.
-                            PD.GetComponent<BagDetail>().BagSpace = 3;
+                            PD.GetComponent<BagDetail>().BagSpace = 3 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
                     }
@@ -1797,7 +1796,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(3);
                             GetSellItemPosition(3);
                             OD.GetComponent<InStory>().SelectSellItem = 3;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1809,7 +1808,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(8);
                             GetSellItemPosition(8);
                             OD.GetComponent<InStory>().SelectSellItem = 8;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1847,7 +1846,7 @@ public partial class BagDetail : MonoBehaviour
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
                             // Deposit uses slot 4 whatever page is shown.
-                            PD.GetComponent<BagDetail>().BagSpace = 4;
+                            PD.GetComponent<BagDetail>().BagSpace = 4 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
                     }
@@ -1861,7 +1860,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(4);
                             GetSellItemPosition(4);
                             OD.GetComponent<InStory>().SelectSellItem = 4;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1873,7 +1872,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(9);
                             GetSellItemPosition(9);
                             OD.GetComponent<InStory>().SelectSellItem = 9;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1910,7 +1909,7 @@ public partial class BagDetail : MonoBehaviour
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
                             // Deposit uses slot 5 whatever page is shown.
-                            PD.GetComponent<BagDetail>().BagSpace = 5;
+                            PD.GetComponent<BagDetail>().BagSpace = 5 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
                     }
@@ -1924,7 +1923,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(5);
                             GetSellItemPosition(5);
                             OD.GetComponent<InStory>().SelectSellItem = 5;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1936,7 +1935,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellItemPrice(10);
                             GetSellItemPosition(10);
                             OD.GetComponent<InStory>().SelectSellItem = 10;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1983,7 +1982,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(1);
                             GetSellSItemPosition(1);
                             OD.GetComponent<InStory>().SelectSellItem = 1;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -1995,7 +1994,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(6);
                             GetSellSItemPosition(6);
                             OD.GetComponent<InStory>().SelectSellItem = 6;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2014,7 +2013,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(2);
                             GetSellSItemPosition(2);
                             OD.GetComponent<InStory>().SelectSellItem = 2;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2026,7 +2025,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(7);
                             GetSellSItemPosition(7);
                             OD.GetComponent<InStory>().SelectSellItem = 7;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2045,7 +2044,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(3);
                             GetSellSItemPosition(3);
                             OD.GetComponent<InStory>().SelectSellItem = 3;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2057,7 +2056,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(8);
                             GetSellSItemPosition(8);
                             OD.GetComponent<InStory>().SelectSellItem = 8;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2076,7 +2075,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(4);
                             GetSellSItemPosition(4);
                             OD.GetComponent<InStory>().SelectSellItem = 4;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2088,7 +2087,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(9);
                             GetSellSItemPosition(9);
                             OD.GetComponent<InStory>().SelectSellItem = 9;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2108,7 +2107,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(5);
                             GetSellSItemPosition(5);
                             OD.GetComponent<InStory>().SelectSellItem = 5;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }
@@ -2120,7 +2119,7 @@ public partial class BagDetail : MonoBehaviour
                             GetSellSItemPrice(10);
                             GetSellSItemPosition(10);
                             OD.GetComponent<InStory>().SelectSellItem = 10;
-                            if (GameObject.Find("BAS(clone)") == null)
+                            if (GameObject.Find("BAS(Clone)") == null)
                             {
                                 Instantiate(UD.GetComponent<UIPrefab>().BAS, GameObject.Find("1").transform);
                             }

@@ -1765,12 +1765,12 @@ public partial class OtherMenu : MonoBehaviour {
                     PD.GetComponent<BagDetail>().SOG = 1;
                     if(PD.GetComponent<BagDetail>().StorgeType == 1) {
                         if (GameObject.Find("WeaponBag(Clone)") == null) {
-                            PD.GetComponent<BagDetail>().NowPage = 1;
+                            PD.GetComponent<BagDetail>().WeaponNowPage = 1;
                             Instantiate(UD.GetComponent<UIPrefab>().WeaponBag, GameObject.Find("1").transform);
                         }
                     }else if (PD.GetComponent<BagDetail>().StorgeType == 2) {
                         if (GameObject.Find("ArmorBag(Clone)") == null) {
-                            PD.GetComponent<BagDetail>().NowPage = 1;
+                            PD.GetComponent<BagDetail>().ArmorNowPage = 1;
                             Instantiate(UD.GetComponent<UIPrefab>().ArmorBag, GameObject.Find("1").transform);
                         }
                     } else if (PD.GetComponent<BagDetail>().StorgeType == 3) {
