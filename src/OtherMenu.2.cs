@@ -921,7 +921,7 @@ public partial class OtherMenu : MonoBehaviour {
                             OD.GetComponent<TalkStr>().TalkNPC = 4011;
                             Instantiate(UD.GetComponent<UIPrefab>().GameTalkMenu, GameObject.Find("1").transform);
                         } else {
-                            OD.GetComponent<TalkStr>().TalkNPC = 4011;
+                            OD.GetComponent<TalkStr>().TalkNPC = 401;
                             Instantiate(UD.GetComponent<UIPrefab>().GameTalkMenu, GameObject.Find("1").transform);
                         }
                     } else if (OD.GetComponent<InStory>().T6 == 402) {
