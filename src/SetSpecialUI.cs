@@ -242,7 +242,7 @@ public class SetSpecialUI : MonoBehaviour
                     // open, so an open bag switches into selling from page 1.
                     PD.GetComponent<SetExGearBag>().EXSBagPage = 1;
                     OD.GetComponent<Bonus>().SellExo = true;
-                    if (GameObject.Find("EXSBag(Clone)") == null)
+                    if (GameObject.Find("ExoskeletonBag(Clone)") == null)
                     {
                         Instantiate(UD.GetComponent<UIPrefab>().ExoskeletonBag, GameObject.Find("1").transform);
                     }

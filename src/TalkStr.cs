@@ -129,8 +129,17 @@ public partial class TalkStr : MonoBehaviour
         GetTalkString();
         GetSHT();
     }
+    /// <summary>
+    /// The sale prompt of SellExoConfig: the exoskeleton that Bonus.ChooseExo picks, and the
+    /// 100 + 4 × its level in food that ConfigSE pays for it.
+    /// </summary>
     void GetStr()
     {
+        if (OD.GetComponent<Bonus>().ChooseExo > 0)
+        {
+            Vector4 E = PD.GetComponent<SpecialGearBag>().ExoSkeletonSpace[OD.GetComponent<Bonus>().ChooseExo - 1];
+            SellExoT = "确定要以" + (int)(100 + E.x * 4) + "份物资卖出" + PD.GetComponent<ExGear>().GetEXSType(E.y) + "吗?";
+        }
     }
     /// <summary>
     /// Returns the perk text for legendary slot t (1 to 3), picked by SetGameMenu.NowSect on
