@@ -102,8 +102,9 @@ public class BattleTests : Play
         Do("WaCon", "ExitBSM");
 
         Player.HP = 50;
+        int bandages = Bag.Bandage;
         Do("UseItem", "BandageB", "UseIt", "");
-        Assert.Equal((50 + Mathf.Ceil(Player.MaxHP * 0.4f), 4), (Player.HP, Bag.Bandage));
+        Assert.Equal((50 + Mathf.Ceil(Player.MaxHP * 0.4f), bandages - 1), (Player.HP, Bag.Bandage));
         NoExceptions();
     }
 }

@@ -77,8 +77,8 @@ public class StoryTests : Play
         Bag.Food = 0;
         Do("Walk");
         Assert.Equal(100 - Mathf.Ceil(Player.MaxHP * 0.2f), Player.HP);
-        Player.HP = 1;
         if (Open.Contains("[BattleMenu(Clone)]")) Do("Attack", "ExitBFM");
+        (Player.HP, Bag.Food) = (1, 0);
         Do("Walk");
         Assert.Contains("[DeadMenu(Clone)]", Open);
         NoExceptions();
