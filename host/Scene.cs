@@ -87,23 +87,23 @@ public static class Scene
     public static List<string> Screens()
     {
         List<string> lines = new List<string>();
-        foreach (Transform canvas in Engine.Roots.Where(r => r.name == "1" || r.name == "2")) Print(canvas, lines, false);
+        foreach (Transform canvas in Engine.Roots.Where(r => r.name == "1" || r.name == "2"))
+            foreach (Transform screen in canvas) Print(screen, lines);
         return lines;
     }
 
-    static void Print(Transform screen, List<string> lines, bool show)
+    static void Print(Transform screen, List<string> lines)
     {
-        if (show) lines.Add("[" + screen.name + "]");
-        foreach (Transform e in screen)
+        lines.Add("[" + screen.name + "]");
+        Transform[] children = screen.Cast<Transform>().ToArray();
+        foreach (Transform e in children.Where(c => !c.Cast<Transform>().Any()))
         {
             Button button = e.GetComponent<Button>();
             InputField field = e.GetComponent<InputField>();
             string text = field != null ? field.text : e.GetComponent<Text>()?.text ?? "";
-            if (e.Cast<Transform>().Any() || !show) continue;
             if (button != null || text.Length > 0)
                 lines.Add("  " + e.name + (text.Length > 0 ? ": " + text.Replace("\n", " / ") : "") + (button != null && !button.interactable ? "  (not interactable)" : ""));
         }
-        foreach (Transform e in screen)
-            if (e.Cast<Transform>().Any() || !show) Print(e, lines, true);
+        foreach (Transform e in children.Where(c => c.Cast<Transform>().Any())) Print(e, lines);
     }
 }

@@ -51,8 +51,9 @@ public class SetExGearBag : MonoBehaviour
                 int s = (page - 1) * 5 + k;
                 Vector4 E = GetEXS(s);
                 // An empty slot is all zeros and can't be picked.
-                gameObject.GetComponent<Button>().interactable = E != new Vector4(0, 0, 0, 0);
-                if (E == new Vector4(0, 0, 0, 0))
+                bool empty = E == new Vector4(0, 0, 0, 0);
+                gameObject.GetComponent<Button>().interactable = !empty;
+                if (empty)
                 {
                     GetComponent<Text>().text = "空";
                 }
