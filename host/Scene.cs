@@ -65,9 +65,11 @@ public static class Scene
         for (int i = 0; i < Math.Round(seconds / Engine.FrameTime); i++) Engine.Frame();
     }
 
-    // One line of input: "NAME" clicks the element, "NAME=TEXT" types into it; then two seconds of frames.
+    // One line of input: the Starts still pending run, "NAME" clicks the element, "NAME=TEXT" types into it;
+    // then two seconds of frames.
     public static void Act(string line)
     {
+        Engine.StartPending();
         int eq = line.IndexOf('=');
         GameObject target = Elements(Engine.Roots).LastOrDefault(e => e.name == (eq < 0 ? line : line.Substring(0, eq)).Trim());
         if (target != null && eq >= 0)

@@ -40,10 +40,7 @@ namespace UnityEngine
         public static void Frame()
         {
             time += FrameTime;
-            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (Transform root in roots.ToArray()) Collect(root, behaviours);
-            foreach (MonoBehaviour b in behaviours)
-                if (started.Add(b)) Call(b, "Start");
+            List<MonoBehaviour> behaviours = StartPending();
             foreach (MonoBehaviour b in behaviours) Call(b, "FixedUpdate");
             foreach (MonoBehaviour b in behaviours) Call(b, "Update");
             foreach (var due in invokes.FindAll(i => i.due <= time + 1e-6))
@@ -57,6 +54,16 @@ namespace UnityEngine
                 else if (obj is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); }
             }
             destroys.Clear();
+        }
+
+        // Start on each component in the scene not yet started, as Unity has it before an object takes input.
+        public static List<MonoBehaviour> StartPending()
+        {
+            List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+            foreach (Transform root in roots.ToArray()) Collect(root, behaviours);
+            foreach (MonoBehaviour b in behaviours)
+                if (started.Add(b)) Call(b, "Start");
+            return behaviours;
         }
 
         // Runs an action as Unity runs a script's callback: an exception is logged and the frame goes on.

@@ -67,6 +67,8 @@ public class StoryTests : Play
             if (Open.Contains("[BattleMenu(Clone)]")) Do("Attack", "ExitBFM");
         }
         Assert.Equal((destination, 0), ((int)Player.Area, Road.NowStep));
+        Do("GSMN");
+        Assert.Equal(202f, Player.Story);
         NoExceptions();
     }
 
