@@ -237,6 +237,11 @@ public partial class BagDetail : MonoBehaviour
             GameObject.Find("IStoT3").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto3);
             GameObject.Find("IStoT4").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto4);
             GameObject.Find("IStoT5").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto5);
+            GameObject.Find("IStoT6").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto6);
+            GameObject.Find("IStoT7").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto7);
+            GameObject.Find("IStoT8").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto8);
+            GameObject.Find("IStoT9").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto9);
+            GameObject.Find("IStoT10").GetComponent<Text>().text = this.GetStoINameByCode(this.ISto10);
         }
     }
     /// <summary>

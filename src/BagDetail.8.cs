@@ -1718,7 +1718,6 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
-                            // Deposit uses slot 2 whatever page is shown.
                             PD.GetComponent<BagDetail>().BagSpace = 2 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
@@ -1781,7 +1780,6 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
-                            // Deposit uses slot 3 whatever page is shown.
                             PD.GetComponent<BagDetail>().BagSpace = 3 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
@@ -1845,7 +1843,6 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
-                            // Deposit uses slot 4 whatever page is shown.
                             PD.GetComponent<BagDetail>().BagSpace = 4 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }
@@ -1908,7 +1905,6 @@ public partial class BagDetail : MonoBehaviour
                     {
                         if (PD.GetComponent<BagDetail>().SOG == 1)
                         {
-                            // Deposit uses slot 5 whatever page is shown.
                             PD.GetComponent<BagDetail>().BagSpace = 5 + 5 * (PD.GetComponent<BagDetail>().NowPage - 1);
                             SaveItem();
                         }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class ShopTests : Play
@@ -70,10 +71,12 @@ public class ShopTests : Play
         Assert.Equal((new Vector3(0, 0, 0), new Vector3(10, 1, 1)), (Bag.WS1, Bag.WSto1));
         Do("ExitWB", "GetO", "WSto1");
         Assert.Equal((new Vector3(10, 1, 1), new Vector3(0, 0, 0)), (Bag.WS1, Bag.WSto1));
+        Bag.StoPainKiller = 1;
         Do("ExitWSto", "ExitSOG", "ISto", "SaveO", "Item2");
-        Assert.Equal((2, 1), (Bag.PainKiller, Bag.StoPainKiller));
-        Do("ExitIB", "GetO", "ISto1");
-        Assert.Equal((3, 0), (Bag.PainKiller, Bag.StoPainKiller));
+        Assert.Equal((2, 2), (Bag.PainKiller, Bag.StoPainKiller));
+        Do("ExitIB", "GetO", "ISto1", "ISto6");
+        Assert.Equal((3, 1), (Bag.PainKiller, Bag.StoPainKiller));
+        Assert.Equal(("空", false), (Shown("IStoT6"), Get<Button>("ISto6").interactable));
         NoExceptions();
     }
 
