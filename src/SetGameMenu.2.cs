@@ -1451,7 +1451,7 @@ public partial class SetGameMenu : MonoBehaviour
             {
                 if (OD.GetComponent<InStory>().SellItem || OD.GetComponent<InStory>().SellSpecialItem || OD.GetComponent<InStory>().SellArmor || OD.GetComponent<InStory>().SellWeapon)
                 {
-                    gameObject.GetComponent<InputField>().text = "" + OD.GetComponent<InStory>().GoodsCount;
+                    // Selling costs no supplies: the typed count stays.
                 }
                 else
                 {

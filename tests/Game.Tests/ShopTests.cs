@@ -19,6 +19,9 @@ public class ShopTests : Play
         Assert.Equal((10, 30, 4f), (Bag.Bandage, Bag.Food, Goods.SI1.z));
         Do("Goods1", "ADD", "ExitBAS");
         Assert.Equal(10, Bag.Bandage);
+        Bag.Food = 3;
+        Do("Count=3");
+        Assert.Equal("1", Shown("Count"));
         NoExceptions();
     }
 
@@ -48,10 +51,11 @@ public class ShopTests : Play
     [Fact]
     public void SellingAnItemAndAWeaponPayTheSellPrice()
     {
+        Bag.Food = 0;
         Do("Talk", "T1", "Sell", "SellItem", "Item1", "Count=2", "Config");
-        Assert.Equal((3, 42), (Bag.Bandage, Bag.Food));
+        Assert.Equal((3, 2), (Bag.Bandage, Bag.Food));
         Do("ExitIB", "SellWeapon", "Weapon1", "SABWAY");
-        Assert.Equal((new Vector3(0, 0, 0), 44), (Bag.WS1, Bag.Food));
+        Assert.Equal((new Vector3(0, 0, 0), 4), (Bag.WS1, Bag.Food));
         NoExceptions();
     }
 
