@@ -207,12 +207,12 @@ public class PlayerData : MonoBehaviour
         {
             MaxSP = 4 + Mathf.Ceil(Level * 0.13f);
         }
-        BaseATK = 100000000;//基础攻击力
-        BaseDEF = 100000000;//基础防御力
+        BaseATK = 100000000 + PD.GetComponent<ExGear>().ExoAtk;//基础攻击力
+        BaseDEF = 100000000 + PD.GetComponent<ExGear>().ExoDef;//基础防御力
         BaseSPE = 100000000;//基础速度
         BaseDodge = 100;//基础闪避率
-        BaseCritical = 100;//基础暴击率
-        BaseCriticalDMG = 200;//基础暴击伤害
+        BaseCritical = 100 + PD.GetComponent<ExGear>().ExoCri;//基础暴击率
+        BaseCriticalDMG = 200 + PD.GetComponent<ExGear>().ExoCdmg;//基础暴击伤害
         // Example: Level 10 needs ceil(10 * 28) = 280.
         NextLevel = Mathf.Ceil(Level * (Level * 2.8f));
         //属性点

@@ -54,15 +54,15 @@ public class SpecialTests : Play
     [Fact]
     public void WearingAnExoskeletonGivesItsFiguresAndTakingItOffClearsThem()
     {
-        Gear.EXS6 = new Vector4(3, 1, 5, 5);
+        (Player.Level, Gear.EXS6) = (20, new Vector4(5, 3, 4.3f, 6.2f));
         Do("Bag", "SpecialGear", "Exoskeleton", "EXSPU", "Exo1");
-        Assert.StartsWith("基础攻击附加:", Shown("EXSProperty"));
-        Do("EquipEXS");
+        Assert.StartsWith("基础攻击附加:13 / 暴击伤害:31%", Shown("EXSProperty"));
+        Do("EquipEXS", "Status");
         Assert.Equal(6, Exo.NowEquipExoskeleton);
-        Assert.True(Exo.ExoAtk > 0 && Exo.ExoCri > 0);
+        Assert.Equal(("攻击力:100000020", "暴击伤害:231%"), (Shown("ATK"), Shown("CRIDMG")));
         Assert.StartsWith("已装备", Shown("Exo1"));
         Do("Exo1", "EquipEXS");
-        Assert.Equal((0, 0f, 0f), (Exo.NowEquipExoskeleton, Exo.ExoAtk, Exo.ExoCri));
+        Assert.Equal((0, "攻击力:100000000", "暴击伤害:200%"), (Exo.NowEquipExoskeleton, Shown("ATK"), Shown("CRIDMG")));
         NoExceptions();
     }
 
