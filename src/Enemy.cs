@@ -3522,7 +3522,8 @@ public class Enemy : MonoBehaviour
     {
         // Surplus experience carries over, and the loop can grant several levels from one kill.
         // From level 25 on, each threshold crossed adds MasteryLv1 instead. For example, EXP 80 +
-        // 75 against NextLevel 100 gives one level and EXP 55, assuming NextLevel stays 100.
+        // 75 against NextLevel 100 gives one level and EXP 55. Each pass subtracts the threshold of
+        // the level it starts at, then NextLevel becomes the new level's (PlayerData's formula).
         TotalExp = (int)PD.GetComponent<PlayerData>().EXP + EExp;
 
         if(TotalExp >= PD.GetComponent<PlayerData>().NextLevel)
@@ -3539,6 +3540,7 @@ public class Enemy : MonoBehaviour
                 }
                 
                 TotalExp -= (int)PD.GetComponent<PlayerData>().NextLevel;
+                PD.GetComponent<PlayerData>().NextLevel = Mathf.Ceil(PD.GetComponent<PlayerData>().Level * (PD.GetComponent<PlayerData>().Level * 2.8f));
                 PD.GetComponent<PlayerData>().EXP = TotalExp;
             }
 

@@ -38,11 +38,12 @@ public class BattleTests : Play
     public void AWinGivesExperienceAndLoot()
     {
         ExploreToABattle(tough: false);
+        Foe.EExp = 17; // level 1 needs 3, level 2 needs 12
         Do("Attack");
         Assert.Contains("[BattleFinishMenu(Clone)]", Open);
-        Assert.Contains("经验值", Shown("BFMT"));
+        Assert.Contains("经验值:17", Shown("BFMT"));
         Do("ExitBFM");
-        Assert.True(Player.EXP > 0 || Player.Level > 1);
+        Assert.Equal((3f, 2f), (Player.Level, Player.EXP));
         Assert.False(Fight.isBattle);
         Assert.DoesNotContain("[BattleMenu(Clone)]", Open);
         NoExceptions();
