@@ -1232,7 +1232,7 @@ public class Battle : MonoBehaviour
                         TotalDMG2 = 0;
                         // The off-hand weapon fires at its own rate, limited by its magazine. Its
                         // damage uses the raw ATK2 or ATK from PlayerData, not AATK. HSD is not
-                        // applied to it, and its critical chance is Critical2 in both branches.
+                        // applied to it, and its critical stats are those of the off-hand weapon.
                         ATKTime2 = GetWeaponSPE(OD.GetComponent<SetGameMenu>().NowEquip2);
                         if (Ammo2 < GetWeaponSPE(OD.GetComponent<SetGameMenu>().NowEquip2) && MaxAmmo2 > 0)
                         {
@@ -1340,7 +1340,7 @@ public class Battle : MonoBehaviour
                         }
                         TotalATKTime = TotalATKTime + ATKTime2;
                         CriticalTime2 = 0;
-                        PlayerCRI = PD.GetComponent<PlayerData>().Critical2 / 100f;
+                        PlayerCRI = PD.GetComponent<PlayerData>().Critical / 100f;
                         while (ATKTime2 > 0)
                         {
                             isCritical = Random.value;
@@ -1373,22 +1373,22 @@ public class Battle : MonoBehaviour
                             {
                                 CriticalTime += 1;
                                 AssassinRecover();
-                                if ((int)PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG2 / 100 > OD.GetComponent<Enemy>().EDEF)
+                                if ((int)PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG / 100 > OD.GetComponent<Enemy>().EDEF)
                                 {
                                     if (OD.GetComponent<Enemy>().LSD > 0)
                                     {
-                                        if ((int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG2 / 100f) < OD.GetComponent<Enemy>().LSDDMG)
+                                        if ((int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG / 100f) < OD.GetComponent<Enemy>().LSDDMG)
                                         {
                                             TotalDMG2 = TotalDMG2 + 0;
                                         }
                                         else
                                         {
-                                            TotalDMG2 = TotalDMG2 + (int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG2 / 100f) - OD.GetComponent<Enemy>().LSDDMG;
+                                            TotalDMG2 = TotalDMG2 + (int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG / 100f) - OD.GetComponent<Enemy>().LSDDMG;
                                         }
                                     }
                                     else
                                     {
-                                        TotalDMG2 += (int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG2 / 100f);
+                                        TotalDMG2 += (int)(PD.GetComponent<PlayerData>().ATK * PD.GetComponent<PlayerData>().CriticalDMG / 100f);
                                     }
                                 }
                                 else
