@@ -707,8 +707,8 @@ public class Enemy : MonoBehaviour
             if (OD.GetComponent<Battle>().EHP <= 0)
             {
                 OD.GetComponent<Enemy>().MonsterDrop();
-                // This death path advances bounty progress for any BEnemy above 200.
-                if (OD.GetComponent<Enemy>().BEnemy > 200)
+                // Only bounty enemies (201 to 299) advance bounty progress on this death path.
+                if (OD.GetComponent<Enemy>().BEnemy > 200 && OD.GetComponent<Enemy>().BEnemy < 300)
                 {
 
 
