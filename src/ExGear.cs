@@ -75,16 +75,16 @@ public class ExGear : MonoBehaviour {
             else
             if (NowEquipEXS.y == 5)
             {
-                ExoAtk = GetEXSAtk(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
+                ExoCri = GetEXSCri(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y);
                 ExoDef = GetEXSDEF(NowEquipEXS.w, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
-                ExoCri =0;
+                ExoAtk =0;
                 ExoCdmg = 0;
             }
             else
             if (NowEquipEXS.y == 6)
             {
-                ExoDef = GetEXSDEF(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
-                ExoCdmg = GetEXSCdmg(NowEquipEXS.w, NowEquipEXS.x, NowEquipEXS.y);
+                ExoCdmg = GetEXSCdmg(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y);
+                ExoDef = GetEXSDEF(NowEquipEXS.w, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
                 ExoAtk = 0;
                 ExoCri = 0;
             }
