@@ -134,7 +134,7 @@ public class GetWeaponAndArmor : MonoBehaviour
             }
             else
             {
-                if (Point > 0.7f)
+                if (Point < 0.7f)
                 {
                     return 2;
                 }
