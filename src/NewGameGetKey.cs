@@ -43,7 +43,7 @@ public class NewGameGetKey : MonoBehaviour
                     GameObject g = Instantiate(UD.GetComponent<UIPrefab>().Warning, GameObject.Find("1").transform);
                 }
             return; }
-            else { if (i > 10) {
+            else { if (i >= 10) {
                     OD.GetComponent<TalkStr>().Warning = "背包装不下了";
                     GameObject g = Instantiate(UD.GetComponent<UIPrefab>().Warning, GameObject.Find("1").transform);
                     return; }
@@ -88,7 +88,7 @@ public class NewGameGetKey : MonoBehaviour
     }
     Vector4 MakeSpecialGear() {
         TestGear.x = 1;
-        TestGear.z = Key.x;
+        TestGear.z = Key.z;
         TestGear.w = Key.x;
         // Key.x is split into six bands about 1.66 wide, and each band picks one of the six types.
         if (Key.x <= 1.66f) { TestGear.y = 1; Xone++; } else if (Key.x <= 3.33f) { TestGear.y = 2; Xtwo++; } else if (Key.x <= 5) { TestGear.y = 3; Xthree++; } else if (Key.x <= 6.66f) { TestGear.y = 4; ++Xone; } else if (Key.x <= 8.33f) { TestGear.y = 5; ++Xtwo; } else { TestGear.y = 6; ++Xthree; }
