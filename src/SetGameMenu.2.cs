@@ -1440,7 +1440,7 @@ public partial class SetGameMenu : MonoBehaviour
                 {
                     // The integer cast rounds down, so a partial unit that cannot be afforded is
                     // dropped.
-                    gameObject.GetComponent<InputField>().text = "" + (int)(PD.GetComponent<Bag>().Food / OD.GetComponent<InStory>().GoodsPrice);
+                    gameObject.GetComponent<InputField>().text = "" + (int)Mathf.Min(OD.GetComponent<InStory>().GoodsCount, (int)(PD.GetComponent<Bag>().Food / OD.GetComponent<InStory>().GoodsPrice));
                 }
                 else
                 {

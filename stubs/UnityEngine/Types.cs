@@ -44,6 +44,7 @@ namespace UnityEngine
     {
         public static float Ceil(float f) => MathF.Ceiling(f);
         public static float Pow(float f, float p) => MathF.Pow(f, p);
+        public static float Min(float a, float b) => MathF.Min(a, b);
     }
 
     public static class Random
