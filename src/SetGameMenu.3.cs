@@ -5,13 +5,14 @@ using Random = System.Random;
 public partial class SetGameMenu : MonoBehaviour
 {
 	/// <summary>
-	/// Only ever disables the button; nothing here turns it back on, so a button locked at one
-	/// skill stays locked when the selection moves to a skill below level 5.
+	/// Turns the button on first, then disables it when the selected skill is at level 5, so a
+	/// button locked at one skill comes back on when the selection moves to a skill below level 5.
 	/// </summary>
 	public void SetMaLock()
 	{
+		gameObject.GetComponent<Button>().interactable = true;
 		// NowSelectSect picks the skill set (1 = Me, 2 = As, 3 = Wa) and NowMaSkill picks one of
-		// its five skills. Any other value leaves the button unchanged.
+		// its five skills. Any other value leaves the button enabled.
 		if (OD.GetComponent<SetGameMenu>().NowSelectSect == 1)
 		{
 			if (OD.GetComponent<SetGameMenu>().NowMaSkill == 1)
