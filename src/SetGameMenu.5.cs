@@ -37,9 +37,9 @@ public partial class SetGameMenu : MonoBehaviour
 	/// <summary>
 	/// Turns the head, body and foot pieces in the bag into bonus fields. Suffix 1 is the head, 2
 	/// the body and 3 the foot. ArmorSpace entries are read as x = kind, y = tier, z = affix. A
-	/// field is only written when a branch matches. Any field a branch leaves untouched keeps its
-	/// value from an earlier call, so unequipping or swapping a piece does not clear a bonus the
-	/// new piece doesn't set.
+	/// field is only written when a branch matches. The head fields are cleared first. For the body
+	/// and foot, any field a branch leaves untouched keeps its value from an earlier call, so
+	/// unequipping or swapping a piece does not clear a bonus the new piece doesn't set.
 	/// </summary>
 	private void GetArmorProperty()
 	{
@@ -52,6 +52,10 @@ public partial class SetGameMenu : MonoBehaviour
 		// The equipped check and every index below are read from the SetGameMenu on OD, not from
 		// this instance. The subtraction above only matches those reads when this instance is the
 		// one on OD.
+		this.EATK1 = 0f;
+		this.ECritical1 = 0f;
+		this.ECriticalDMG1 = 0f;
+		this.EGroup1 = 0f;
 		if (this.OD.GetComponent<SetGameMenu>().NowHat != 0)
 		{
 			// Head kinds are 2, 3 and 4, each with a lower scale. The primary stat by tier is
@@ -84,8 +88,7 @@ public partial class SetGameMenu : MonoBehaviour
 					else if (this.PD.GetComponent<Bag>().ArmorSpace[this.OD.GetComponent<SetGameMenu>().NowHIB].y == 4f)
 					{
 						// Only tier 4 sets the group, and the group number always equals the affix
-						// (1, 2 or 3). Lower tiers never reset it, so a previous tier-4 group
-						// stays in place.
+						// (1, 2 or 3). Lower tiers leave it at the cleared value.
 						this.ECritical1 = 20f;
 						this.ECriticalDMG1 = 15f;
 						this.EGroup1 = 1f;
