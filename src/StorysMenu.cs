@@ -527,7 +527,7 @@ public class StorysMenu : MonoBehaviour
                             Instantiate(UD.GetComponent<UIPrefab>().Black, GameObject.Find("2").transform);
                             this.Invoke("DS", 1);
                         }
-                        if(PD.GetComponent<PlayerData>().Story == 510)
+                        else if(PD.GetComponent<PlayerData>().Story == 510)
                         {
                             PD.GetComponent<PlayerData>().Story = 511;
                             Instantiate(UD.GetComponent<UIPrefab>().Black, GameObject.Find("2").transform);
