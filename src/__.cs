@@ -18,13 +18,12 @@ public partial class TalkStr : MonoBehaviour /*11*/
     {
         if (TalkNPC == 101) /*15*/
         {
-            // At exactly Story 200 neither branch runs, so TalkString keeps whatever it held
-            // before.
+            // Story 200 and above shows the second line.
             if (PD.GetComponent<PlayerData>().Story < 200) /*17*/
             {
                 TalkString = "书店老头:\n去吧，我会祈祷你一路平安的"; /*19*/
             }
-            else if (PD.GetComponent<PlayerData>().Story > 200)
+            else
             {
                 TalkString = "书店老头:\n欢迎回家，稍微休息下吧"; /*20*/
             }
