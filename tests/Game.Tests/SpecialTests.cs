@@ -48,6 +48,10 @@ public class SpecialTests : Play
         Assert.Equal((1, 5, 5, 5), (Bag.GearPiece, Bag.Alloy, Bag.Rubber, Bag.Gear));
         Assert.Equal((1f, 0f), (Gear.EXS2.x, Gear.EXS3.x));
         Assert.InRange(Gear.EXS2.y, 1, 6);
+        (Gear.EXS3, Gear.EXS4, Gear.EXS5, Gear.EXS6, Gear.EXS7, Gear.EXS8, Gear.EXS9, Gear.EXS10) = (Gear.EXS1, Gear.EXS1, Gear.EXS1, Gear.EXS1, Gear.EXS1, Gear.EXS1, Gear.EXS1, Gear.EXS1);
+        (Bag.GearPiece, Bag.Alloy, Bag.Rubber, Bag.Gear) = (5, 25, 25, 25);
+        Do("CreateExo", "CExo");
+        Assert.Equal("背包装不下了", Shown("WaT"));
         NoExceptions();
     }
 
@@ -63,6 +67,9 @@ public class SpecialTests : Play
         Assert.StartsWith("已装备", Shown("Exo1"));
         Do("Exo1", "EquipEXS");
         Assert.Equal((0, "攻击力:100000000", "暴击伤害:200%"), (Exo.NowEquipExoskeleton, Shown("ATK"), Shown("CRIDMG")));
+        Gear.EXS6 = new Vector4(10, 6, 10, 1);
+        Do("Exo1", "EquipEXS");
+        Assert.Equal("暴击伤害:232%", Shown("CRIDMG"));
         NoExceptions();
     }
 
