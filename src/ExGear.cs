@@ -40,7 +40,7 @@ public class ExGear : MonoBehaviour {
             NowEquipEXS = PD.GetComponent<SpecialGearBag>().ExoSkeletonSpace[NowEquipExoskeleton-1];
 
             // In the slot vector, y selects the stat pair, x scales both stats, and z and w feed
-            // the first and second stat. Types 0, 1 and 4 all give attack plus crit rate.
+            // the first and second stat. Types 0 and 1 both give attack plus crit rate.
             if (NowEquipEXS.y == 1)
             {
                 ExoAtk = GetEXSAtk(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
@@ -68,8 +68,8 @@ public class ExGear : MonoBehaviour {
             if (NowEquipEXS.y == 4)
             {
                 ExoAtk = GetEXSAtk(NowEquipEXS.z, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
-                ExoCri = GetEXSCri(NowEquipEXS.w, NowEquipEXS.x, NowEquipEXS.y);
-                ExoDef = 0;
+                ExoDef = GetEXSDEF(NowEquipEXS.w, NowEquipEXS.x, NowEquipEXS.y, PD.GetComponent<PlayerData>().Level);
+                ExoCri = 0;
                 ExoCdmg = 0;
             }
             else

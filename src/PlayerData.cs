@@ -209,6 +209,15 @@ public class PlayerData : MonoBehaviour
         }
         BaseATK = 100000000 + PD.GetComponent<ExGear>().ExoAtk;//基础攻击力
         BaseDEF = 100000000 + PD.GetComponent<ExGear>().ExoDef;//基础防御力
+        //中毒
+        if(OD.GetComponent<Enemy>().AtkD > 0)
+        {
+            BaseATK = Mathf.Ceil(BaseATK * 0.7f);
+        }
+        if(OD.GetComponent<Enemy>().DefD > 0)
+        {
+            BaseDEF = Mathf.Ceil(BaseDEF * 0.7f);
+        }
         BaseSPE = 100000000;//基础速度
         BaseDodge = 100;//基础闪避率
         BaseCritical = 100 + PD.GetComponent<ExGear>().ExoCri;//基础暴击率
@@ -433,15 +442,6 @@ public class PlayerData : MonoBehaviour
                     Dodge3B = BaseDodge + 0;
                 }
             }
-        }
-        //中毒
-        if(OD.GetComponent<Enemy>().AtkD > 0)
-        {
-            BaseATK = Mathf.Ceil(BaseATK * 0.7f);
-        }
-        if(OD.GetComponent<Enemy>().DefD > 0)
-        {
-            BaseDEF = Mathf.Ceil(BaseDEF * 0.7f);
         }
     }
 
@@ -679,6 +679,7 @@ public class PlayerData : MonoBehaviour
                 Dodge = DodgeB + 0;
                 Dodge2 = Dodge2B + 0;
                 Dodge3 = Dodge3B + 0;
+                CriticalDMG0B = BaseCriticalDMG + 0;
                 CriticalC = CriticalB + 0;
                 CriticalDMGC = CriticalDMGB + 0;
                 Critical2C = Critical2B + 0;

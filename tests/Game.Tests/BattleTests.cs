@@ -31,6 +31,10 @@ public class BattleTests : Play
         Assert.True(Fight.Ammo1 < ammo);
         Assert.True(Fight.PlayerRound);
         Assert.DoesNotContain("  Attack  (not interactable)", Scene.Screens());
+        float atk = Player.ATK;
+        (Foe.AtkD, Foe.DefD) = (3, 3); // as the enemy's heavy blow leaves them
+        Do("");
+        Assert.Equal((Mathf.Ceil(atk * 0.7f), 70000000f), (Player.ATK, Player.DEF));
         NoExceptions();
     }
 

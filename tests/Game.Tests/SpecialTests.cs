@@ -67,9 +67,13 @@ public class SpecialTests : Play
         Assert.StartsWith("已装备", Shown("Exo1"));
         Do("Exo1", "EquipEXS");
         Assert.Equal((0, "攻击力:100000000", "暴击伤害:200%"), (Exo.NowEquipExoskeleton, Shown("ATK"), Shown("CRIDMG")));
+        Get<SetGameMenu>("OtherData").NowSect = 2; // a sect whose third skill is not learned
         Gear.EXS6 = new Vector4(10, 6, 10, 1);
         Do("Exo1", "EquipEXS");
         Assert.Equal("暴击伤害:232%", Shown("CRIDMG"));
+        Gear.EXS6 = new Vector4(10, 4, 10, 10);
+        Do("");
+        Assert.Equal(("防御力:100000050", "暴击率:100%"), (Shown("DEF"), Shown("CRI")));
         NoExceptions();
     }
 
