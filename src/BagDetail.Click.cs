@@ -2125,8 +2125,8 @@ public partial class BagDetail : MonoBehaviour
                 //仓库
                 if (gameObject.name.Equals("ISto1"))
                 {
-                    // Item storage uses the button number, 1 to 10, as StorgeSpace directly;
-                    // NowIStoPage plays no part here.
+                    // Item storage uses the button number, 1 to 10, as StorgeSpace; GetItem adds
+                    // ten for each storage page before the one shown.
                     PD.GetComponent<BagDetail>().StorgeSpace = 1;
                     // Only SOG 2 withdraws. With other values the click just records the storage
                     // slot.

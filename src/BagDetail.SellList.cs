@@ -95,8 +95,8 @@ public partial class BagDetail : MonoBehaviour
         int IT = PD.GetComponent<Bag>().ItemStorgeSpace.Length;
         int n = 0;
         // Counts only slots holding more than zero, so StorgeSpace is a 1-based position among
-        // occupied slots, not an array index. For example, with storage counts {0, 3, 0, 2},
-        // StorgeSpace 2 gives StorgeCode 4.
+        // the occupied slots of the page shown, ten a page, not an array index. For example, with
+        // storage counts {0, 3, 0, 2} on page 1, StorgeSpace 2 gives StorgeCode 4.
         for (int i = 1; i <= IT; i++)
         {
             if (PD.GetComponent<Bag>().ItemStorgeSpace[i - 1] > 0)
@@ -104,7 +104,7 @@ public partial class BagDetail : MonoBehaviour
                 n++;
                 // If fewer occupied slots exist than StorgeSpace, StorgeCode is not written, and
                 // the transfer below acts on whatever code was left from before.
-                if (n == PD.GetComponent<BagDetail>().StorgeSpace)
+                if (n == PD.GetComponent<BagDetail>().StorgeSpace + 10 * (PD.GetComponent<BagDetail>().NowIStoPage - 1))
                 {
                     PD.GetComponent<BagDetail>().StorgeCode = i;
                     break;
